@@ -1210,10 +1210,11 @@ namespace VRedit
                 if (a != null)
                 {
                     styles.MapSource = a.Value;
-                    // Image.FromFile keeps the file open while the Image is alive. The picture box
-                    // is sized to the image so the map can scroll inside its panel.
+                    // The picture box shows a 32-bit copy of the map, which Mono draws where it
+                    // does not draw the 24-bit JPEG itself. The picture box is sized to the image
+                    // so the map can scroll inside its panel.
                     var mapfile = System.IO.Path.Combine(clientbin, styles.MapSource);
-                    pictureBoxMap.Image = Image.FromFile(mapfile);
+                    pictureBoxMap.Image = new Bitmap(Image.FromFile(mapfile));
                     pictureBoxMap.Width = pictureBoxMap.Image.Width;
                     pictureBoxMap.Height = pictureBoxMap.Image.Height;
                 }
@@ -2128,7 +2129,7 @@ namespace VRedit
             {
                 if (File.Exists(System.IO.Path.Combine(clientbin, styles.MapSource)))
                 {
-                    pictureBoxMap.Image = Image.FromFile(System.IO.Path.Combine(clientbin, styles.MapSource));
+                    pictureBoxMap.Image = new Bitmap(Image.FromFile(System.IO.Path.Combine(clientbin, styles.MapSource)));
                     pictureBoxMap.Width = pictureBoxMap.Image.Width;
                     pictureBoxMap.Height = pictureBoxMap.Image.Height;
                 }
