@@ -39,10 +39,11 @@ namespace VRedit
             int index = listBoxPanoramas.SelectedIndex;
             buttonOK.Enabled = index >= 0;
             pictureBoxPanorama.Image = null;
-            if (index >= 0 && File.Exists(Path.Combine(clientbin, Panoramas[index].Source)))
+            string file = index >= 0 ? Path.Combine(clientbin, Panoramas[index].Source) : "";
+            if (File.Exists(file))
             {
                 // Mono draws a 32-bit copy of the picture, not the 24-bit JPEG itself.
-                using (Image im = Image.FromFile(Path.Combine(clientbin, Panoramas[index].Source)))
+                using (Image im = Image.FromFile(file))
                 {
                     pictureBoxPanorama.Image = new Bitmap(im);
                 }
