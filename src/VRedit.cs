@@ -219,8 +219,8 @@ namespace VRedit
         private void VRedit_DragEnter(object sender, DragEventArgs e)
         {
             // Uses the same filter as VRedit_DragDrop. The copy cursor appears only when the drop
-            // would find a project file.
-            var droppedData = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            // would find a project file. Data that is not a file list counts as no files.
+            var droppedData = (string[])e.Data.GetData(DataFormats.FileDrop, false) ?? new string[0];
             if (droppedData.Count() == 1 && Directory.Exists(droppedData[0]))
             {
                 droppedData = Directory.GetFiles(droppedData[0]);
@@ -278,10 +278,14 @@ namespace VRedit
                 }
             }
             // The target folder and file name are taken again from the text box, so an edited path
-            // there decides where the file is written.
+            // there decides where the file is written. An empty path keeps them, and the save then
+            // fails with its message.
             configfile = textBoxLoadedProject.Text;
-            clientbin = Path.GetDirectoryName(configfile);
-            VRlightClientConfig = Path.GetFileName(configfile);
+            if (configfile.Length > 0)
+            {
+                clientbin = Path.GetDirectoryName(configfile);
+                VRlightClientConfig = Path.GetFileName(configfile);
+            }
             SaveConfig();
         }
 
@@ -296,7 +300,7 @@ namespace VRedit
             }
             // The file chosen here becomes the current project. clientbin moves to its folder, so
             // later image paths resolve there.
-            saveFileDialog1.InitialDirectory = Path.GetDirectoryName(configfile);
+            saveFileDialog1.InitialDirectory = configfile.Length > 0 ? Path.GetDirectoryName(configfile) : "";
             saveFileDialog1.FileName = VRlightClientConfig;
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -984,12 +988,12 @@ namespace VRedit
         {
             // Values written with a decimal point or comma are read as radians and turned into
             // whole degrees, truncated toward zero: 2.59212 / (2π) * 360 ≈ 148.5, which gives 148.
-            // Values without a separator are taken as degrees as they stand. float.Parse follows
-            // the current culture's decimal separator.
+            // Values without a separator are taken as degrees as they stand. Either separator is
+            // read as the decimal point, whatever the current culture.
             if (v.Contains('.') || v.Contains(','))
             {
                 // old value 2.59212
-                return (int)(float.Parse(v) / (float)(2 * Math.PI) * 360);
+                return (int)(float.Parse(v.Replace(',', '.'), CultureInfo.InvariantCulture) / (float)(2 * Math.PI) * 360);
             }
             else
             {
@@ -1212,11 +1216,18 @@ namespace VRedit
                     styles.MapSource = a.Value;
                     // The picture box shows a 32-bit copy of the map, which Mono draws where it
                     // does not draw the 24-bit JPEG itself. The picture box is sized to the image
-                    // so the map can scroll inside its panel.
+                    // so the map can scroll inside its panel. A missing map file leaves the map
+                    // empty, as the Map tab does.
                     var mapfile = System.IO.Path.Combine(clientbin, styles.MapSource);
-                    pictureBoxMap.Image = new Bitmap(Image.FromFile(mapfile));
-                    pictureBoxMap.Width = pictureBoxMap.Image.Width;
-                    pictureBoxMap.Height = pictureBoxMap.Image.Height;
+                    if (File.Exists(mapfile))
+                    {
+                        using (Image im = Image.FromFile(mapfile))
+                        {
+                            pictureBoxMap.Image = new Bitmap(im);
+                        }
+                        pictureBoxMap.Width = pictureBoxMap.Image.Width;
+                        pictureBoxMap.Height = pictureBoxMap.Image.Height;
+                    }
                 }
                 a = xn.Attributes["Name"];
                 if (a != null)
@@ -1899,10 +1910,12 @@ namespace VRedit
             {
             }
             // If the picture cannot be loaded, a placeholder is added instead, so the image list
-            // keeps one entry per row. The ImageList scales both to 128 x 64.
+            // keeps one entry per row. The picture is added as a copy at the ImageList size, so
+            // its file is released. The ImageList scales the placeholder to 128 x 64.
             if (im != null)
             {
-                PictureListCtrl.SmallImageList.Images.Add(im);
+                PictureListCtrl.SmallImageList.Images.Add(new Bitmap(im, PictureListCtrl.SmallImageList.ImageSize));
+                im.Dispose();
             }
             else 
             {
@@ -1948,7 +1961,10 @@ namespace VRedit
                 try
                 {
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    g.DrawImage(Image.FromFile(System.IO.Path.Combine(clientbin, Panoramas[index].Source)), 0, 0, PictureListCtrl.SmallImageList.ImageSize.Width, PictureListCtrl.SmallImageList.ImageSize.Height);
+                    using (Image im = Image.FromFile(System.IO.Path.Combine(clientbin, Panoramas[index].Source)))
+                    {
+                        g.DrawImage(im, 0, 0, PictureListCtrl.SmallImageList.ImageSize.Width, PictureListCtrl.SmallImageList.ImageSize.Height);
+                    }
                 }
                 finally
                 {
@@ -1972,7 +1988,7 @@ namespace VRedit
 
         private void PictureListCtrl_DragEnter(object sender, DragEventArgs e)
         {
-            var droppedData = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+            var droppedData = (string[])e.Data.GetData(DataFormats.FileDrop, false) ?? new string[0];
             // listview only accepts jpg images from clientbin
             bool bContainsOtherFiles = droppedData.Cast<string>().Any(s => (String.Compare(Path.GetDirectoryName(s), clientbin, true) != 0 || !(s.ToLower().EndsWith(".jpg") || s.ToLower().EndsWith(".jpeg"))));
             if (e.Data.GetDataPresent(DataFormats.FileDrop) && !bContainsOtherFiles)
@@ -2129,7 +2145,13 @@ namespace VRedit
             {
                 if (File.Exists(System.IO.Path.Combine(clientbin, styles.MapSource)))
                 {
-                    pictureBoxMap.Image = new Bitmap(Image.FromFile(System.IO.Path.Combine(clientbin, styles.MapSource)));
+                    // The map shown before is released once the new copy is in place.
+                    Image old = pictureBoxMap.Image;
+                    using (Image im = Image.FromFile(System.IO.Path.Combine(clientbin, styles.MapSource)))
+                    {
+                        pictureBoxMap.Image = new Bitmap(im);
+                    }
+                    if (old != null) { old.Dispose(); }
                     pictureBoxMap.Width = pictureBoxMap.Image.Width;
                     pictureBoxMap.Height = pictureBoxMap.Image.Height;
                 }
@@ -2151,9 +2173,9 @@ namespace VRedit
             // allow draging points on the map
             if (DragMapPoint != null && e.Button == MouseButtons.Left)
             {
-                // Dragging stops at the right and bottom edges of the image. The coordinates come
-                // from the picture box and are relative to the image.
-                if (pictureBoxMap.Image != null && e.X < pictureBoxMap.Image.Width && e.Y < pictureBoxMap.Image.Height)
+                // Dragging stops at the edges of the image. The coordinates come from the picture
+                // box and are relative to the image.
+                if (pictureBoxMap.Image != null && e.X >= 0 && e.Y >= 0 && e.X < pictureBoxMap.Image.Width && e.Y < pictureBoxMap.Image.Height)
                 {
                     DragMapPoint.X = e.X;
                     DragMapPoint.Y = e.Y;
@@ -2268,6 +2290,7 @@ namespace VRedit
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                     g.DrawImage(im, 0, 0, imagewidth, imageheight);
                     g.Dispose();
+                    im.Dispose();
                     pictureBoxPreview.Image = bmp;
                 }
                 else
@@ -2330,13 +2353,19 @@ namespace VRedit
                 {
                     // With mapradius 5, the cross arms reach 7 pixels from the centre.
                     int cross = mapradius + 2;
-                    g.DrawLine(new System.Drawing.Pen(new SolidBrush(col), 2), p.X, p.Y - cross, p.X, p.Y + cross);
-                    g.DrawLine(new System.Drawing.Pen(new SolidBrush(col), 2), p.X - cross, p.Y, p.X + cross, p.Y);
+                    using (System.Drawing.Pen pen = new System.Drawing.Pen(col, 2))
+                    {
+                        g.DrawLine(pen, p.X, p.Y - cross, p.X, p.Y + cross);
+                        g.DrawLine(pen, p.X - cross, p.Y, p.X + cross, p.Y);
+                    }
                 }
                 else
                 {
-                    g.FillEllipse(new SolidBrush(col), p.X - mapradius, p.Y - mapradius, 2 * mapradius, 2 * mapradius);
-                    g.DrawEllipse(new System.Drawing.Pen(new SolidBrush(System.Drawing.Color.Yellow), 1), p.X - mapradius, p.Y - mapradius, 2 * mapradius, 2 * mapradius);
+                    using (SolidBrush brush = new SolidBrush(col))
+                    {
+                        g.FillEllipse(brush, p.X - mapradius, p.Y - mapradius, 2 * mapradius, 2 * mapradius);
+                    }
+                    g.DrawEllipse(System.Drawing.Pens.Yellow, p.X - mapradius, p.Y - mapradius, 2 * mapradius, 2 * mapradius);
                 }
             }
         }

@@ -56,6 +56,12 @@ namespace VRedit.Tests
                 Assert.Equal("%FPS% Up,ZoomIn", styles.DataDisplay + " " + (string)styles.HideButtons);
                 Assert.Equal("s.mp3 True 40", string.Join(" ", styles.AudioName, styles.bUseAudioVolume, styles.AudioVolume));
                 Assert.Equal("True False 20", string.Join(" ", styles.bUseAutoRotate, styles.bUseAutoRotateLevel, styles.AutoRotateSpeed));
+                // A map picture that is not in the folder leaves the map empty and loads the rest.
+                Call(form, "LoadProject", Project("<Layout Type='Map'><Map Source='gone.jpg'/></Layout><Panorama Name='A' Source='a.jpg'/>"));
+                Assert.Equal("gone.jpg", VRedit.styles.MapSource);
+                Assert.Null(Get<PictureBox>(form, "pictureBoxMap").Image);
+                Assert.Single(Panoramas);
+                Assert.Equal(Cursors.Default, form.Cursor);
             }
         }
 

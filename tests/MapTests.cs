@@ -33,6 +33,14 @@ namespace VRedit.Tests
                 Call(form, "SetPreview", "a.jpg");
                 Assert.Equal("Name:A\nSource:a.jpg", Get<RichTextBox>(form, "richTextBoxMapInfo").Text);
                 Assert.Equal(new Size(200, 100), Get<PictureBox>(form, "pictureBoxPreview").Image.Size);
+                // A dragged point follows the mouse and stays on the map past any edge.
+                Call(form, "pictureBoxMap_MouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, 50, 60, 0));
+                foreach (Point to in new[] { new Point(70, 20), new Point(-5, 30), new Point(40, -3), new Point(100, 30) })
+                {
+                    Call(form, "pictureBoxMap_MouseMove", form, new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+                }
+                Call(form, "pictureBoxMap_MouseUp", form, new MouseEventArgs(MouseButtons.Left, 1, 100, 30, 0));
+                Assert.Equal("a.jpg 70,20", Point(MapPoints(form)[0]));
             }
         }
 

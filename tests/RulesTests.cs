@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Xml;
 using Xunit;
 
@@ -35,6 +37,19 @@ namespace VRedit.Tests
                 Assert.Equal(148, Call(form, "GetAngleValue", "2.59212"));
                 Assert.Equal(-85, Call(form, "GetAngleValue", "-1.5"));
                 Assert.Equal(124, Call(form, "GetAngleValue", "124"));
+                // Both separators mean the decimal point, whatever the culture.
+                CultureInfo culture = CultureInfo.CurrentCulture;
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    Assert.Equal(148, Call(form, "GetAngleValue", "2.59212"));
+                    Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                    Assert.Equal(148, Call(form, "GetAngleValue", "2,59212"));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
             }
         }
 
