@@ -209,7 +209,7 @@ namespace VRedit
             {
                 droppedData = Directory.GetFiles(droppedData[0]);
             }
-            var configfiles = droppedData.Cast<string>().Where(s => s.ToLower().EndsWith(".clientconfig"));
+            var configfiles = droppedData.Where(s => s.ToLower().EndsWith(".clientconfig"));
             if (configfiles.Count() > 0)
             {
                 LoadProject(configfiles.First());
@@ -225,7 +225,7 @@ namespace VRedit
             {
                 droppedData = Directory.GetFiles(droppedData[0]);
             }
-            var configfiles = droppedData.Cast<string>().Where(s => s.ToLower().EndsWith(".clientconfig"));
+            var configfiles = droppedData.Where(s => s.ToLower().EndsWith(".clientconfig"));
             bool bConfigFiles = configfiles.Any();
             if (e.Data.GetDataPresent(DataFormats.FileDrop) && bConfigFiles)
             {
@@ -735,7 +735,7 @@ namespace VRedit
                     {
                         XmlNamespaceManager xmlnsManager = new XmlNamespaceManager(document.NameTable);
                         xmlnsManager.AddNamespace("map", xmlns);
-                        XmlElement root = (XmlElement)document.DocumentElement;
+                        XmlElement root = document.DocumentElement;
                         XmlNodeList nl = root.SelectNodes("/*/map:Settings/map:Default", xmlnsManager);
                         foreach (XmlNode n in nl)
                         {
@@ -1934,7 +1934,7 @@ namespace VRedit
                 }
                 finally
                 {
-                    if (g != null) { ((IDisposable)g).Dispose(); }
+                    if (g != null) { g.Dispose(); }
                 }
                 PictureListCtrl.SmallImageList.Images.Add(bm);
             }
@@ -1968,7 +1968,7 @@ namespace VRedit
                 }
                 finally
                 {
-                    if (g != null) { ((IDisposable)g).Dispose(); }
+                    if (g != null) { g.Dispose(); }
                 }
                 // The bitmap is drawn at the ImageList size, so the replaced entry fits like the
                 // others.
@@ -1990,7 +1990,7 @@ namespace VRedit
         {
             var droppedData = (string[])e.Data.GetData(DataFormats.FileDrop, false) ?? new string[0];
             // listview only accepts jpg images from clientbin
-            bool bContainsOtherFiles = droppedData.Cast<string>().Any(s => (String.Compare(Path.GetDirectoryName(s), clientbin, true) != 0 || !(s.ToLower().EndsWith(".jpg") || s.ToLower().EndsWith(".jpeg"))));
+            bool bContainsOtherFiles = droppedData.Any(s => (String.Compare(Path.GetDirectoryName(s), clientbin, true) != 0 || !(s.ToLower().EndsWith(".jpg") || s.ToLower().EndsWith(".jpeg"))));
             if (e.Data.GetDataPresent(DataFormats.FileDrop) && !bContainsOtherFiles)
             {
                 e.Effect = DragDropEffects.Copy;
