@@ -21,7 +21,7 @@ namespace VRedit
         private string VRlightClientConfig = "VRlight.ClientConfig";
         private XmlDocument configDoc = new XmlDocument();
 
-        private XmlDocument VRreditConfigDoc = new XmlDocument();
+        private XmlDocument VReditConfigDoc = new XmlDocument();
         private XmlNamespaceManager xmlnsManager;
 
         private static string xmlns = "http://schemas.pribebex.net/silverlight/2009/vrlight";
@@ -68,16 +68,16 @@ namespace VRedit
             Reset();
             try
             {
-                 VRreditConfigDoc = new XmlDocument();
-                 VRreditConfigDoc.XmlResolver = null;
-                 VRreditConfigDoc.Load("VRedit.config");
-                 xmlnsManager = new XmlNamespaceManager(VRreditConfigDoc.NameTable);
+                 VReditConfigDoc = new XmlDocument();
+                 VReditConfigDoc.XmlResolver = null;
+                 VReditConfigDoc.Load("VRedit.config");
+                 xmlnsManager = new XmlNamespaceManager(VReditConfigDoc.NameTable);
                  xmlnsManager.AddNamespace("map", xmlns);
 
-                 XmlElement root = VRreditConfigDoc.DocumentElement;
+                 XmlElement root = VReditConfigDoc.DocumentElement;
                  // The explicit cast runs the XmlDocument conversion, which builds a new Styles
                  // from the map:Default elements.
-                 styles = (Styles)VRreditConfigDoc; // copy settings as default
+                 styles = (Styles)VReditConfigDoc; // copy settings as default
                  propertyGridStyles.SelectedObject = styles;
 
                 if (Args.Count() > 0 && File.Exists(Args[0]))
@@ -122,42 +122,42 @@ namespace VRedit
         {
             if (File.Exists(configfile))
             {
-                if (VRreditConfigDoc.DocumentElement == null)
+                if (VReditConfigDoc.DocumentElement == null)
                 {
-                    VRreditConfigDoc = new XmlDocument();
+                    VReditConfigDoc = new XmlDocument();
 
-                    XmlElement xmlRootElement = VRreditConfigDoc.CreateElement("Config", xmlns);
-                    XmlAttribute xmlSchemaVersionAttribute = VRreditConfigDoc.CreateAttribute("SchemaVersion");
+                    XmlElement xmlRootElement = VReditConfigDoc.CreateElement("Config", xmlns);
+                    XmlAttribute xmlSchemaVersionAttribute = VReditConfigDoc.CreateAttribute("SchemaVersion");
                     xmlSchemaVersionAttribute.Value = "1.0";
                     xmlRootElement.Attributes.Append(xmlSchemaVersionAttribute);
 
-                    xmlSchemaVersionAttribute = VRreditConfigDoc.CreateAttribute("Name");
+                    xmlSchemaVersionAttribute = VReditConfigDoc.CreateAttribute("Name");
                     xmlSchemaVersionAttribute.Value = "VRedit.config";
                     xmlRootElement.Attributes.Append(xmlSchemaVersionAttribute);
 
-                    xmlSchemaVersionAttribute = VRreditConfigDoc.CreateAttribute("Desc");
+                    xmlSchemaVersionAttribute = VReditConfigDoc.CreateAttribute("Desc");
                     xmlSchemaVersionAttribute.Value = "The configuration file for VRedit.";
                     xmlRootElement.Attributes.Append(xmlSchemaVersionAttribute);
 
-                    VRreditConfigDoc.AppendChild(xmlRootElement);
+                    VReditConfigDoc.AppendChild(xmlRootElement);
 
-                    xmlnsManager = new XmlNamespaceManager(VRreditConfigDoc.NameTable);
+                    xmlnsManager = new XmlNamespaceManager(VReditConfigDoc.NameTable);
                     xmlnsManager.AddNamespace("map", xmlns);
                 }
 
-                if (VRreditConfigDoc.FirstChild.NodeType != XmlNodeType.XmlDeclaration)
+                if (VReditConfigDoc.FirstChild.NodeType != XmlNodeType.XmlDeclaration)
                 {
-                    XmlDeclaration xmldecl = VRreditConfigDoc.CreateXmlDeclaration("1.0", "utf-8", null);
-                    VRreditConfigDoc.InsertAfter(xmldecl, null);
+                    XmlDeclaration xmldecl = VReditConfigDoc.CreateXmlDeclaration("1.0", "utf-8", null);
+                    VReditConfigDoc.InsertAfter(xmldecl, null);
                 }
 
-                XmlElement root = VRreditConfigDoc.DocumentElement;
+                XmlElement root = VReditConfigDoc.DocumentElement;
 
                 XmlNodeList ln = root.SelectNodes("/*/map:Settings", xmlnsManager);
                 XmlNode xSettings = null;
                 if (ln.Count == 0)
                 {
-                    xSettings = VRreditConfigDoc.CreateNode(XmlNodeType.Element, "Settings", xmlns);
+                    xSettings = VReditConfigDoc.CreateNode(XmlNodeType.Element, "Settings", xmlns);
                     root.AppendChild(xSettings);
                 }
                 else 
@@ -166,8 +166,8 @@ namespace VRedit
                 }
                 // Project
                 RemoveNodes(xSettings, "/*/map:Settings/map:Project");
-                XmlNode xProject = VRreditConfigDoc.CreateNode(XmlNodeType.Element, "Project", xmlns);
-                XmlAttribute xmlProjectPath = VRreditConfigDoc.CreateAttribute("Name");
+                XmlNode xProject = VReditConfigDoc.CreateNode(XmlNodeType.Element, "Project", xmlns);
+                XmlAttribute xmlProjectPath = VReditConfigDoc.CreateAttribute("Name");
                 xmlProjectPath.Value = configfile;
                 xProject.Attributes.Append(xmlProjectPath);
 
@@ -177,12 +177,12 @@ namespace VRedit
                 if (bUpdateStyles)
                 {
                     RemoveNodes(xSettings, "/*/map:Settings/map:Default");
-                    styles.AddDefaultXmlNodes(VRreditConfigDoc, xSettings);
+                    styles.AddDefaultXmlNodes(VReditConfigDoc, xSettings);
                 }
                 // save the settings
                 try
                 {
-                    VRreditConfigDoc.Save("VRedit.config");
+                    VReditConfigDoc.Save("VRedit.config");
                     if (bUpdateStyles)
                     {
                         MessageBox.Show("Current styles saved as defaults in VRedit.config.", AppTitle);
@@ -1015,7 +1015,7 @@ namespace VRedit
             il.ImageSize = new System.Drawing.Size(128, 64);
             PictureListCtrl.SmallImageList = il;
             styles = new Styles();
-            styles = (Styles)VRreditConfigDoc;
+            styles = (Styles)VReditConfigDoc;
             propertyGridStyles.SelectedObject = styles;
             UpdateNotAssignedList();
         }
