@@ -127,17 +127,17 @@ namespace VRedit
                     VReditConfigDoc = new XmlDocument();
 
                     XmlElement xmlRootElement = VReditConfigDoc.CreateElement("Config", xmlns);
-                    XmlAttribute xmlSchemaVersionAttribute = VReditConfigDoc.CreateAttribute("SchemaVersion");
-                    xmlSchemaVersionAttribute.Value = "1.0";
-                    xmlRootElement.Attributes.Append(xmlSchemaVersionAttribute);
+                    XmlAttribute xmlRootAttribute = VReditConfigDoc.CreateAttribute("SchemaVersion");
+                    xmlRootAttribute.Value = "1.0";
+                    xmlRootElement.Attributes.Append(xmlRootAttribute);
 
-                    xmlSchemaVersionAttribute = VReditConfigDoc.CreateAttribute("Name");
-                    xmlSchemaVersionAttribute.Value = "VRedit.config";
-                    xmlRootElement.Attributes.Append(xmlSchemaVersionAttribute);
+                    xmlRootAttribute = VReditConfigDoc.CreateAttribute("Name");
+                    xmlRootAttribute.Value = "VRedit.config";
+                    xmlRootElement.Attributes.Append(xmlRootAttribute);
 
-                    xmlSchemaVersionAttribute = VReditConfigDoc.CreateAttribute("Desc");
-                    xmlSchemaVersionAttribute.Value = "The configuration file for VRedit.";
-                    xmlRootElement.Attributes.Append(xmlSchemaVersionAttribute);
+                    xmlRootAttribute = VReditConfigDoc.CreateAttribute("Desc");
+                    xmlRootAttribute.Value = "The configuration file for VRedit.";
+                    xmlRootElement.Attributes.Append(xmlRootAttribute);
 
                     VReditConfigDoc.AppendChild(xmlRootElement);
 
@@ -1485,17 +1485,17 @@ namespace VRedit
                 configDoc = new XmlDocument();
 
                 XmlElement xmlRootElement = configDoc.CreateElement("Config", xmlns);
-                XmlAttribute xmlSchemaVersionAttribute = configDoc.CreateAttribute("SchemaVersion");
-                xmlSchemaVersionAttribute.Value = "1.0";
-                xmlRootElement.Attributes.Append(xmlSchemaVersionAttribute);
+                XmlAttribute xmlRootAttribute = configDoc.CreateAttribute("SchemaVersion");
+                xmlRootAttribute.Value = "1.0";
+                xmlRootElement.Attributes.Append(xmlRootAttribute);
 
-                xmlSchemaVersionAttribute = configDoc.CreateAttribute("Name");
-                xmlSchemaVersionAttribute.Value = VRlightClientConfig;
-                xmlRootElement.Attributes.Append(xmlSchemaVersionAttribute);
+                xmlRootAttribute = configDoc.CreateAttribute("Name");
+                xmlRootAttribute.Value = VRlightClientConfig;
+                xmlRootElement.Attributes.Append(xmlRootAttribute);
 
-                xmlSchemaVersionAttribute = configDoc.CreateAttribute("Desc");
-                xmlSchemaVersionAttribute.Value = "The configuration file for VRlight.";
-                xmlRootElement.Attributes.Append(xmlSchemaVersionAttribute);
+                xmlRootAttribute = configDoc.CreateAttribute("Desc");
+                xmlRootAttribute.Value = "The configuration file for VRlight.";
+                xmlRootElement.Attributes.Append(xmlRootAttribute);
 
                 configDoc.AppendChild(xmlRootElement);
 
@@ -1527,18 +1527,18 @@ namespace VRedit
             // title style
             RemoveNodes(xSettings, "/*/map:Settings/map:TitleStyle");
             XmlNode xTitleStyle = configDoc.CreateNode(XmlNodeType.Element, "TitleStyle", xmlns);
-            XmlAttribute xmlWidthAttribute = configDoc.CreateAttribute("FontSize");
-            xmlWidthAttribute.Value = styles.TitleStyleFontSize.ToString();
-            xTitleStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("Color");
-            xmlWidthAttribute.Value = ColorToString(styles.TitleStyleColor);
-            xTitleStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("Background");
-            xmlWidthAttribute.Value = ColorToString(styles.TitleStyleBackground);
-            xTitleStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("Opacity");
-            xmlWidthAttribute.Value = styles.TitleStyleOpacity.ToString();
-            xTitleStyle.Attributes.Append(xmlWidthAttribute);
+            XmlAttribute xmlStyleAttribute = configDoc.CreateAttribute("FontSize");
+            xmlStyleAttribute.Value = styles.TitleStyleFontSize.ToString();
+            xTitleStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("Color");
+            xmlStyleAttribute.Value = ColorToString(styles.TitleStyleColor);
+            xTitleStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("Background");
+            xmlStyleAttribute.Value = ColorToString(styles.TitleStyleBackground);
+            xTitleStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("Opacity");
+            xmlStyleAttribute.Value = styles.TitleStyleOpacity.ToString();
+            xTitleStyle.Attributes.Append(xmlStyleAttribute);
 
             // TitleStyle goes in as the first child of Settings, PageStyle right after it, and a
             // Horizontal or Vertical Layout right after PageStyle. Other sections are appended at
@@ -1547,30 +1547,30 @@ namespace VRedit
 
             RemoveNodes(xSettings, "/*/map:Settings/map:PageStyle");
             XmlNode xPageStyle = configDoc.CreateNode(XmlNodeType.Element, "PageStyle", xmlns);
-            xmlWidthAttribute = configDoc.CreateAttribute("Background");
-            xmlWidthAttribute.Value = ColorToString(styles.PageStyleBackground);
-            xPageStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("ProgressbarColor");
-            xmlWidthAttribute.Value = ColorToString(styles.PageStyleProgressbarColor);
-            xPageStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("ProgressbarBackground");
-            xmlWidthAttribute.Value = ColorToString(styles.PageStyleProgressbarBackground);
-            xPageStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("HotspotColor");
-            xmlWidthAttribute.Value = ColorToString(styles.HotspotBorderColor);
-            xPageStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("HotspotLinkColor");
-            xmlWidthAttribute.Value = ColorToString(styles.HotspotLinkBorderColor);
-            xPageStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("HotspotBackground");
-            xmlWidthAttribute.Value = ColorToString(styles.HotspotBackground);
-            xPageStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("InfoColor");
-            xmlWidthAttribute.Value = ColorToString(styles.InfoTextColor);
-            xPageStyle.Attributes.Append(xmlWidthAttribute);
-            xmlWidthAttribute = configDoc.CreateAttribute("InfoBackground");
-            xmlWidthAttribute.Value = ColorToString(styles.InfoBackground);
-            xPageStyle.Attributes.Append(xmlWidthAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("Background");
+            xmlStyleAttribute.Value = ColorToString(styles.PageStyleBackground);
+            xPageStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("ProgressbarColor");
+            xmlStyleAttribute.Value = ColorToString(styles.PageStyleProgressbarColor);
+            xPageStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("ProgressbarBackground");
+            xmlStyleAttribute.Value = ColorToString(styles.PageStyleProgressbarBackground);
+            xPageStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("HotspotColor");
+            xmlStyleAttribute.Value = ColorToString(styles.HotspotBorderColor);
+            xPageStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("HotspotLinkColor");
+            xmlStyleAttribute.Value = ColorToString(styles.HotspotLinkBorderColor);
+            xPageStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("HotspotBackground");
+            xmlStyleAttribute.Value = ColorToString(styles.HotspotBackground);
+            xPageStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("InfoColor");
+            xmlStyleAttribute.Value = ColorToString(styles.InfoTextColor);
+            xPageStyle.Attributes.Append(xmlStyleAttribute);
+            xmlStyleAttribute = configDoc.CreateAttribute("InfoBackground");
+            xmlStyleAttribute.Value = ColorToString(styles.InfoBackground);
+            xPageStyle.Attributes.Append(xmlStyleAttribute);
 
             xSettings.InsertAfter(xPageStyle, xTitleStyle);
 
