@@ -1282,26 +1282,26 @@ namespace VRedit
                 // A Panorama element without a Name attribute is skipped entirely.
                 if (a != null)
                 {
-                    Panorama Panorama = new Panorama(a.Value);
+                    Panorama panorama = new Panorama(a.Value);
                     a = xn.Attributes["Source"];
                     if (a != null)
                     {
-                        Panorama.Source = a.Value;
+                        panorama.Source = a.Value;
                     }
                     a = xn.Attributes["Preview"];
                     if (a != null)
                     {
-                        Panorama.Preview = a.Value;
+                        panorama.Preview = a.Value;
                     }
                     a = xn.Attributes["ButtonSource"];
                     if (a != null)
                     {
-                        Panorama.ButtonSource = a.Value;
+                        panorama.ButtonSource = a.Value;
                     }
                     a = xn.Attributes["Audio"];
                     if (a != null)
                     {
-                        Panorama.Audio = a.Value;
+                        panorama.Audio = a.Value;
                     }
                     a = xn.Attributes["hfov"];
                     if (a != null)
@@ -1310,29 +1310,29 @@ namespace VRedit
                         // Only hfov values below 180 are taken. For 180 or more the attribute is
                         // ignored and the Panorama keeps the value it was built with. Minhfov and
                         // Maxhfov below follow the same rule.
-                        if (value < 180) { Panorama.hfov = value; }
+                        if (value < 180) { panorama.hfov = value; }
                     }
                     a = xn.Attributes["Minhfov"];
                     if (a != null)
                     {
                         int value = int.Parse(a.Value);
-                        if (value < 180) { Panorama.Minhfov = value; }
+                        if (value < 180) { panorama.Minhfov = value; }
                     }
                     a = xn.Attributes["Maxhfov"];
                     if (a != null)
                     {
                         int value = int.Parse(a.Value);
-                        if (value < 180) { Panorama.Maxhfov = value; }
+                        if (value < 180) { panorama.Maxhfov = value; }
                     }
                     a = xn.Attributes["Longitude"];
                     if (a != null)
                     {
-                        Panorama.Longitude = GetAngleValue(a.Value);
+                        panorama.Longitude = GetAngleValue(a.Value);
                     }
                     a = xn.Attributes["Latitude"];
                     if (a != null)
                     {
-                        Panorama.Latitude = GetAngleValue(a.Value);
+                        panorama.Latitude = GetAngleValue(a.Value);
                     }
                     // hotspots
                     foreach (XmlNode hotspotnode in xn)
@@ -1374,11 +1374,11 @@ namespace VRedit
                             }
                             if (hotspot.valid())
                             {
-                                Panorama.Hotspots.Add(hotspot);
+                                panorama.Hotspots.Add(hotspot);
                             }
                         }
                     }
-                    Panoramas.Add(Panorama);
+                    Panoramas.Add(panorama);
                 }
             }
             // schow list of panoramas
